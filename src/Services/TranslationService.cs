@@ -9,10 +9,8 @@ using System;
 using System.Collections.Generic;
 using System.Resources;
 using System.Threading.Tasks;
-using Microsoft.AppCenter.Analytics;
 using OnlyOneName.Interfaces;
 using OnlyOneName.Models;
-using Plugin.Multilingual;
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
 

@@ -1,0 +1,6 @@
+namespace OnlyOneName.Interfaces
+{
+    public interface IURLService
+    {
+    }
+}

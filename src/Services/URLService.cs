@@ -1,0 +1,8 @@
+using OnlyOneName.Interfaces;
+
+namespace OnlyOneName.Services
+{
+    public class URLService : IURLService
+    {
+    }
+}
