@@ -12,6 +12,15 @@ namespace OnlyOneName.Models
         public string Of { get; set; }
         public string SelectLanguage { get; set; }
         public string NavButtonFinish { get; set; }
+        public string MainTopic { get; set; }
+        public string NavButtonStart { get; set; }
+        public string ConfirmButton { get; set; }
+        public string Instructable { get; set; }
+        public string SwipeLeft { get; set; }
+        public string SwipeRight { get; set; }
+        public string PointUp { get; set; }
+        public string SwipeTo { get; set; }
+        public string Navigate { get; set; }
         public string HowManyGospels { get; set; }
         public string Gal18 { get; set; }
         public string Gal18v { get; set; }

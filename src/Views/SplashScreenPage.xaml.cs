@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace OnlyOneName.Views
+{
+    public partial class SplashScreenPage : ContentPage
+    {
+        public SplashScreenPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
