@@ -24,6 +24,8 @@ namespace OnlyOneName.Services
             public List<TranslationOptionModel> TranslationOptions { get; set; }
         }
 
+        // Read anew for each call: the settings page marks the options it is given as Selected,
+        // and fresh ones carry no mark over from an earlier visit.
         static TranslationData Load()
         {
             using (var stream = typeof(DatabaseService).Assembly.GetManifestResourceStream("OnlyOneName.Data.Translations.json"))

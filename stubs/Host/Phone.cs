@@ -6,7 +6,6 @@
  * Alerts are written to the output as the platform shows them, and answered at once.
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
