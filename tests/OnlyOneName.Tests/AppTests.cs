@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using OnlyOneName.Host;
 using OnlyOneName.Interfaces;
@@ -20,6 +21,15 @@ using Xunit;
 
 namespace OnlyOneName.Tests
 {
+    static class TestSettings
+    {
+        // The tests keep the saved settings in a new folder of their own, so that a test run leaves
+        // the language and instructions that the app has saved as they were.
+        [ModuleInitializer]
+        internal static void UseAFolderOfTheirOwn() =>
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateTempSubdirectory("OnlyOneName.Tests").FullName);
+    }
+
     public class AppTests
     {
         readonly Phone _phone;
