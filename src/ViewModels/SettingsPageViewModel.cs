@@ -138,8 +138,7 @@ namespace OnlyOneName.ViewModels
         {
             IsLoading = true;
             // The current language's SelectLanguage text becomes the page title.
-            var translationModel = _languageService.CurrentLanguage;
-            PageTopic = translationModel.SelectLanguage;
+            PageTopic = _languageService.CurrentLanguage.SelectLanguage;
 
             foreach (var language in _languageService.CurrentTranslationOptions)
             {

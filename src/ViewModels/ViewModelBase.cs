@@ -287,9 +287,7 @@ namespace OnlyOneName.ViewModels
 
       
       if (!string.IsNullOrEmpty(page)) {
-        var check = AppSettings.GetValueOrDefault(nameof(ShowInstructable), true);
-
-        if (check)
+        if (AppSettings.GetValueOrDefault(nameof(ShowInstructable), true))
             ShowInstructable = true;
         else
             PerformNavigation(page);
