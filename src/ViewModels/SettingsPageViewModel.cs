@@ -47,7 +47,6 @@ namespace OnlyOneName.ViewModels
             Translations = new ObservableRangeCollection<TranslationOptionModel>();
 
 
-            // Starts as the literal "Check", and nothing in this class changes it later.
             Check = "Check";
 
         }
@@ -142,17 +141,12 @@ namespace OnlyOneName.ViewModels
 
             foreach (var language in _languageService.CurrentTranslationOptions)
             {
-                // If LanguageCode is "en", the option with CodeOption "en" gets Selected = true
-                // and becomes SelectedTranslation; if nothing matches, SelectedTranslation keeps
-                // its earlier value, and if several match, the last one wins.
                 if (language.CodeOption == _languageService.LanguageCode)
                 {
                     language.Selected = true;
                     SelectedTranslation = language;
                 }
 
-                // Every option is added, whether it matched or not, in the order the service
-                // gives.
                 Translations.Add(language);
             }
 

@@ -24,7 +24,6 @@ namespace OnlyOneName.ViewModels
 
         public async override void OnNavigatedTo(NavigationParameters parameters)
         {
-            // 4000 ms is four seconds, awaited so the UI thread keeps running.
             await Task.Delay(4000);
 
             // The leading "/" makes Prism reset the stack to a NavigationPage hosting MainPage, so

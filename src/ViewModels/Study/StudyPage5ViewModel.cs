@@ -20,10 +20,6 @@ namespace OnlyOneName.ViewModels.Study
         #region -- Public properties --
         
         
-        /// <summary>
-        /// Built by the string helper rather than copied directly, so it can carry formatting. The
-        /// setter compares with object.Equals, which treats two nulls as equal and returns early.
-        /// </summary>
         private FormattedString _contentDetails1;
         public FormattedString ContentDetails1
         {
@@ -45,9 +41,6 @@ namespace OnlyOneName.ViewModels.Study
             get { return _death; }
             set
             {
-                // Ordinal comparison matches character codes exactly. Replacing null with null is
-                // skipped, but an empty string replacing null counts as a change and is stored and
-                // notified.
                 if (string.Equals(_death, value, StringComparison.Ordinal))
                     return;
 
@@ -150,17 +143,11 @@ namespace OnlyOneName.ViewModels.Study
         public void InitializeData()
         {
             var translation = _languageService.CurrentLanguage;
-            // With Page as "Page" and Of as "of", this gives "Page 5 of 21". The page number and
-            // the total are fixed in the string, not computed.
             PageOf = $"{translation.Page} 5 {translation.Of} 21";
             PageTopic = translation.GospelAppliedTitle;
 			
-            // The two numbers are passed to the helper as they stand. Pages 6 to 9 pass 22 and 19,
-            // or 36 and 30, instead.
             ContentDetails1 = StringToFormattedStringConverter.FormatStringWithFontSize(translation.GospelApplied1, 24, 20);
 			
-            // Each heading is set before its detail. The properties are independent, so this order
-            // only decides the order of change notifications.
             Death = translation.Death;
 			
             DeathDetail = translation.DeathDetail;

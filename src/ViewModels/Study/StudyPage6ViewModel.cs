@@ -49,11 +49,6 @@ namespace OnlyOneName.ViewModels.Study
         }
 
         
-        /// <summary>
-        /// Tuple&lt;string, string&gt;.Equals compares both items. A freshly built tuple holding
-        /// the same two strings counts as equal and raises no notification. A tuple with either
-        /// string different, or null replacing a tuple, is stored and notified.
-        /// </summary>
         private Tuple<string, string> _verseSource1;
         public Tuple<string, string> VerseSource1
         {
@@ -118,9 +113,6 @@ namespace OnlyOneName.ViewModels.Study
             PageOf = $"{translation.Page} 6 {translation.Of} 21";
             PageTopic = translation.WhyTwoBaptisms;
             Topic1 = StringToFormattedStringConverter.FormatStringWithFontSize(translation.TwoBaptismsTopic1, 22, 19);
-            // Item1 gets translation.Rom64 and Item2 gets translation.Rom64v. If those are "a" and
-            // "b", VerseSource1 becomes ("a", "b"), and rebuilding it from the same language gives
-            // an equal tuple.
             VerseSource1 = new Tuple<string, string>(translation.Rom64, translation.Rom64v);
             Detail1 = translation.TwoBaptismsDetail1;
             Topic2 = StringToFormattedStringConverter.FormatStringWithFontSize(translation.TwoBaptismsTopic2, 22, 19);

@@ -16,10 +16,6 @@ namespace OnlyOneName.ViewModels.Study
     public class StudyPage7ViewModel : ViewModelBase
     {
         #region -- Public properties --
-        /// <summary>
-        /// Page-level subheading, kept next to the inherited PageTopic and PageOf. It is compared
-        /// ordinally, so null and an empty string count as different values.
-        /// </summary>
         private string _pageSubTopic;
         public string PageSubTopic
         {
@@ -116,13 +112,7 @@ namespace OnlyOneName.ViewModels.Study
             PageOf = $"{translation.Page} 7 {translation.Of} 21";
             PageTopic = translation.BibleSays;
             PageSubTopic = translation.KeyWords;
-            // The subheading and this block come from different strings. PageSubTopic takes the
-            // KeyWords label, while this property is built from BibleSaysKeyWords. It passes 36
-            // and 30 to the helper, as pages 8 and 9 also do.
             KeyWords = StringToFormattedStringConverter.FormatStringWithFontSize(translation.BibleSaysKeyWords, 36, 30);
-            // A new Tuple is made for each verse. Because Tuple equality compares items, rerunning
-            // InitializeData with the same language leaves all three properties unchanged and
-            // raises no notifications.
             VerseSource1 = new Tuple<string, string>(translation.Mark1615, translation.Mark1615v);
             VerseSource2 = new Tuple<string, string>(translation.Mark1616, translation.Mark1616v);
             VerseSource3 = new Tuple<string, string>(translation.Mark1617, translation.Mark1617v);

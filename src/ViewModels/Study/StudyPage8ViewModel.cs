@@ -32,11 +32,6 @@ namespace OnlyOneName.ViewModels.Study
         
 
         
-        /// <summary>
-        /// Each verse property is replaced as a whole. Tuple items are read-only, so changing a
-        /// verse means assigning a new Tuple, and the setter only notifies when one of its items
-        /// differs.
-        /// </summary>
         private Tuple<string, string> _verseSource1;
         public Tuple<string, string> VerseSource1
         {
@@ -115,14 +110,8 @@ namespace OnlyOneName.ViewModels.Study
         {
             var translation = _languageService.CurrentLanguage;
             PageOf = $"{translation.Page} 8 {translation.Of} 21";
-            // The same translation key serves as the page title here and as the subheading on
-            // pages 7 and 9.
             PageTopic = translation.KeyWords;
-            // Gets the same 36 and 30 as pages 7 and 9, but a different source string,
-            // KeyWordsRepentBaptism.
             KeyWords = StringToFormattedStringConverter.FormatStringWithFontSize(translation.KeyWordsRepentBaptism,36,30);
-            // Four consecutive verses fill VerseSource1 to VerseSource4 in order. Each pair takes
-            // the plain key as Item1 and the key ending in v as Item2.
             VerseSource1 = new Tuple<string, string>(translation.Luke2446, translation.Luke2446v);
             VerseSource2 = new Tuple<string, string>(translation.Luke2447, translation.Luke2447v);
             VerseSource3 = new Tuple<string, string>(translation.Luke2448, translation.Luke2448v);

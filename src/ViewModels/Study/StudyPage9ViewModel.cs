@@ -17,10 +17,6 @@ namespace OnlyOneName.ViewModels.Study
     public class StudyPage9ViewModel : ViewModelBase
     {
         #region -- Public properties --
-        /// <summary>
-        /// Shown under the page title. The ordinal comparison means case or accent variants count
-        /// as changes, while the same text raises nothing.
-        /// </summary>
         private string _pageSubTopic;
         public string PageSubTopic
         {
@@ -35,10 +31,6 @@ namespace OnlyOneName.ViewModels.Study
             }
         }
 
-        /// <summary>
-        /// Compared with object.Equals before storing. Null against null returns early without
-        /// calling SetProperty.
-        /// </summary>
         private FormattedString _keyWords;
         public FormattedString KeyWords
         {
@@ -55,10 +47,6 @@ namespace OnlyOneName.ViewModels.Study
         
 
         
-        /// <summary>
-        /// Tuple equality compares Item1 and Item2. For example, ("x", "y") replacing ("x", "y") is
-        /// skipped, while ("x", "z") is stored and notified.
-        /// </summary>
         private Tuple<string, string> _verseSource1;
         public Tuple<string, string> VerseSource1
         {
@@ -137,16 +125,10 @@ namespace OnlyOneName.ViewModels.Study
         public void InitializeData()
         {
             var translation = _languageService.CurrentLanguage;
-            // PageTopic is set before PageOf here, unlike pages 5 to 8. The two are independent,
-            // so only the order of notifications differs.
             PageTopic = translation.Beginning;
             PageOf = $"{translation.Page} 9 {translation.Of} 21";
             PageSubTopic = translation.KeyWords;
-            // Passes the same 36 and 30 as pages 7 and 8, with BeginningKeyWords as the source
-            // text.
             KeyWords = StringToFormattedStringConverter.FormatStringWithFontSize(translation.BeginningKeyWords,36,30);
-            // Four consecutive verses fill the four properties in order. With Item1 "r" and Item2
-            // "t" from the translation, VerseSource1 becomes ("r", "t").
             VerseSource1 = new Tuple<string, string>(translation.Acts236, translation.Acts236v);
             VerseSource2 = new Tuple<string, string>(translation.Acts237, translation.Acts237v);
             VerseSource3 = new Tuple<string, string>(translation.Acts238, translation.Acts238v);
